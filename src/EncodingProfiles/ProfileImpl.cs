@@ -1,0 +1,42 @@
+using System;
+
+namespace EncodingProfiles
+{
+    internal class ProfileImpl : Profile
+    {
+        /// <summary>
+        /// profileData must point to valid native data for the whole constructor; it is
+        /// dereferenced without a null check.
+        /// </summary>
+        public unsafe ProfileImpl(ProfileData* profileData, bool isAudio)
+        {
+            // Each text field is copied into a new managed string, so the profile keeps no
+            // reference into the native ProfileData.
+            Name = new string(NativeMethods.GetProfileName(&profileData->profileName));
+            Description = new string(NativeMethods.GetProfileName(&profileData->profileDescription));
+            ExtendedDescription = new string(NativeMethods.GetProfileName(&profileData->profileExtendedDescription));
+            GroupDescription = new string(NativeMethods.GetProfileName(&profileData->ptszGroupDescription));
+            CategoryDescription = new string(NativeMethods.GetProfileName(&profileData->ptszCategoryDescription));
+            CategoryIcon = new string(NativeMethods.GetProfileName(&profileData->pwszCategoryIconName));
+            Icon = new string(NativeMethods.GetProfileName(&profileData->pwszIconName));
+            Summary = new string(NativeMethods.GetProfileName(&profileData->pwszLongSummary));
+
+            IsAudio = isAudio;
+            // Any nonzero fReadOnly counts as read-only, not just 1.
+            IsReadOnly = profileData->fReadOnly == 0 ? false : true;
+            // Only gpuKernelKey values 4 and 6 mark a profile as GPU-encodable; any other value,
+            // including zero, leaves it false.
+            IsGpuEncodingSupported = profileData->gpuKernelKey == 4 || profileData->gpuKernelKey == 6 ? true : false;
+            // Keeps this object reachable until every native read above has finished.
+            GC.KeepAlive(this);
+        }
+
+        /// <summary>
+        /// Replaces any earlier settings; null is stored as given.
+        /// </summary>
+        public void SetEncodingProfileSettings(IEncodingProfileSettings encodingProfileSettings)
+        {
+            this.EncodingProfileSettings = encodingProfileSettings;
+        }
+    }
+}
