@@ -3,6 +3,27 @@ using System;
 /// <summary>ConversionSettingsImpl</summary>
 public class ConversionSettingsImpl : EncodingProfiles.ConversionSettings, IDisposable
 {
+    /// <summary>Initializes a new instance of the ConversionSettingsImpl class from the audio core's current profiles.</summary>
+    /// <param name="dataModel">The data model whose business logic serves the audio core.</param>
+    internal unsafe ConversionSettingsImpl(EncodingProfilesDataModelImpl dataModel) {
+        AudioProfile = CreateProfile(NativeMethods.GetCurrentProfile(dataModel.m_pBussinessLogic, true), true);
+        VideoProfile = CreateProfile(NativeMethods.GetCurrentProfile(dataModel.m_pBussinessLogic, false), false);
+        GC.KeepAlive(dataModel);
+    }
+
+    /// <summary>Makes a profile with its settings from a profile record.</summary>
+    /// <returns>The profile, null where there is no record.</returns>
+    private static unsafe EncodingProfiles.Profile CreateProfile(ProfileData* profileData, bool isAudio) {
+        if (profileData == null)
+            return null;
+        EncodingProfiles.ProfileImpl profile = new EncodingProfiles.ProfileImpl(profileData, isAudio);
+        profile.SetEncodingProfileSettings(new EncodingProfiles.EncodingProfileSettings(profile.Name,
+            new string(NativeMethods.GetProfileName(&profileData->containerFormat)), profileData->audioChannels,
+            profileData->bitRate, profileData->sampleRate, profile.IsGpuEncodingSupported,
+            profileData->fLossless != 0, profileData->fKeepOriginal != 0, profileData->fAudioVBR != 0));
+        return profile;
+    }
+
     private void DisposeManaged() {
         ReleaseProfiles();
     }

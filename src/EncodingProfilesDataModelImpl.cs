@@ -12,7 +12,7 @@ internal class EncodingProfilesDataModelImpl : EncodingProfilesBusinessLogic
     #region privates
 
 
-    unsafe CEncodingProfilesBusinessLogic* m_pBussinessLogic;
+    internal unsafe CEncodingProfilesBusinessLogic* m_pBussinessLogic;
 
 
 

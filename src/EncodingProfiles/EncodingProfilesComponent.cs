@@ -13,6 +13,9 @@ namespace EncodingProfiles
 		/// </summary>
 		unsafe CEncoderFactory* pEncoderFactory;
 
+		/// <summary>The business logic that module start-up made for the audio core.</summary>
+		unsafe CEncodingProfilesBusinessLogic* pBussinessLogic;
+
 		#endregion privates
 
 
@@ -22,15 +25,16 @@ namespace EncodingProfiles
 		{			
             // KeepAlive stops this component from being collected while the native Init call is
             // still running.
-            NativeMethods.Init((IAudioCore*)audioCore.ToPointer());
+            pBussinessLogic = NativeMethods.Init((IAudioCore*)audioCore.ToPointer());
 			GC.KeepAlive(this);
 		}
 
 
         /// <summary>Gets the interfaces.</summary>
         /// <param name="collector">The collector.</param>
-		public override void getInterfaces(InterfacesCollector collector)
+		public override unsafe void getInterfaces(InterfacesCollector collector)
 		{
+			collector.Add(new EncodingProfilesDataModelImpl(pBussinessLogic));
 		}
 	}
 
