@@ -1,6 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
 using TormeraComponents;
+using CrtImplementationDetails;
 
 /// <summary>The native half of the module, on the business logic's unmanaged memory.</summary>
 internal static unsafe class NativeMethods
@@ -22,7 +23,7 @@ internal static unsafe class NativeMethods
             pBussinessLogic->pAudioCore = audioCore;
             pBussinessLogic->availableKey = (HardwareAccelerationKey)audioCore->gpuKernelKey;
             pBussinessLogic->enabledKeys = 0;
-            b.ModuleUninitializer._ModuleUninitializer.AddHandler(release);
+            ModuleUninitializer._ModuleUninitializer.AddHandler(release);
             return pBussinessLogic;
         }
         catch (Exception primary) {
@@ -30,9 +31,9 @@ internal static unsafe class NativeMethods
                 release(null, EventArgs.Empty);
             }
             catch (Exception nested) {
-                throw new b.ModuleLoadExceptionHandlerException(b.ModuleLoadException.Nested, primary, nested);
+                throw new ModuleLoadExceptionHandlerException(ModuleLoadException.Nested, primary, nested);
             }
-            throw new b.ModuleLoadException("The module failed to start.", primary);
+            throw new ModuleLoadException("The module failed to start.", primary);
         }
     }
 

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Runtime.Serialization.Formatters.Binary;
+using CrtImplementationDetails;
 using EncodingProfiles;
 using Xunit;
 
@@ -10,18 +11,18 @@ public unsafe class ModuleTests
     [Fact]
     public void StartUpOnNullCoreThrowsModuleLoadExceptionWithTheNullReference()
     {
-        b.ModuleLoadException exception = Assert.Throws<b.ModuleLoadException>(() => new EncodingProfilesComponent().setAudioCore(IntPtr.Zero));
+        ModuleLoadException exception = Assert.Throws<ModuleLoadException>(() => new EncodingProfilesComponent().setAudioCore(IntPtr.Zero));
         Assert.IsType<NullReferenceException>(exception.InnerException);
     }
 
     [Fact]
     public void HandlerExceptionShowsPrimaryAndNestedInTheirSections()
     {
-        string text = new b.ModuleLoadExceptionHandlerException(b.ModuleLoadException.Nested, new InvalidOperationException("primary"), new ArgumentException("nested")).ToString();
+        string text = new ModuleLoadExceptionHandlerException(ModuleLoadException.Nested, new InvalidOperationException("primary"), new ArgumentException("nested")).ToString();
         Assert.Matches("--- Start of primary exception ---\n.*primary\n--- End of primary exception ---", text);
         Assert.Matches("--- Start of nested exception ---\n.*nested\n--- End of nested exception ---", text);
 
-        string empty = new b.ModuleLoadExceptionHandlerException(null, null, null).ToString();
+        string empty = new ModuleLoadExceptionHandlerException(null, null, null).ToString();
         Assert.Contains("--- Start of primary exception ---\n\n--- End of primary exception ---", empty);
         Assert.Contains("--- Start of nested exception ---\n\n--- End of nested exception ---", empty);
     }
@@ -31,10 +32,10 @@ public unsafe class ModuleTests
     {
         BinaryFormatter formatter = new BinaryFormatter();
         MemoryStream stream = new MemoryStream();
-        formatter.Serialize(stream, new b.ModuleLoadExceptionHandlerException(b.ModuleLoadException.Nested, new Exception("primary"), new Exception("nested")));
+        formatter.Serialize(stream, new ModuleLoadExceptionHandlerException(ModuleLoadException.Nested, new Exception("primary"), new Exception("nested")));
         stream.Position = 0;
 
-        b.ModuleLoadExceptionHandlerException exception = (b.ModuleLoadExceptionHandlerException)formatter.Deserialize(stream);
+        ModuleLoadExceptionHandlerException exception = (ModuleLoadExceptionHandlerException)formatter.Deserialize(stream);
         Assert.Equal("nested", exception.NestedException.Message);
     }
 

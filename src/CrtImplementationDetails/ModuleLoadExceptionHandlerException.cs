@@ -3,7 +3,7 @@ using System.Runtime.Serialization;
 using System.Security.Permissions;
 using System.Security;
 
-namespace b
+namespace CrtImplementationDetails
 {
 	/// <summary>ModuleLoadExceptionHandlerException</summary>
 	[Serializable]

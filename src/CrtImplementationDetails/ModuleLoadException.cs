@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.Serialization;
 
-namespace b
+namespace CrtImplementationDetails
 {
 	/// <summary>ModuleLoadException</summary>
 	[Serializable]
