@@ -23,12 +23,12 @@ namespace CrtImplementationDetails
 		[SecuritySafeCritical]
 		internal void AddHandler(EventHandler handler)
 		{
-			bool unused = false;
+			bool lockTaken = false;
 			RuntimeHelpers.PrepareConstrainedRegions();
 			try	{
 				// The ref flag is set only once the lock is actually taken, so the finally block
 				// never releases a lock it does not hold.
-				Monitor.Enter(@lock, ref unused);
+				Monitor.Enter(@lock, ref lockTaken);
 				// Preparing the delegate here lets it run during unload without needing JIT
 				// compilation at that point.
 				RuntimeHelpers.PrepareDelegate(handler);
@@ -36,7 +36,7 @@ namespace CrtImplementationDetails
 				Push(handler);
 			}
 			finally	{
-				if (unused)
+				if (lockTaken)
 					Monitor.Exit(@lock);
 			}
 		}
@@ -56,18 +56,18 @@ namespace CrtImplementationDetails
 		[SecurityCritical]
 		private void SingletonDomainUnload(Object source, EventArgs arguments)
 		{
-			bool unused = false;
+			bool lockTaken = false;
 
 			RuntimeHelpers.PrepareConstrainedRegions();
 			try	{
-				Monitor.Enter(@lock, ref unused);
+				Monitor.Enter(@lock, ref lockTaken);
 				// Runs every pushed handler while holding the lock; if one handler throws, the
 				// rest are skipped.
 				IEnumerator enumerator = GetEnumerator();
 				while (enumerator.MoveNext())
 					((EventHandler)enumerator.Current)(source, arguments);
 			} finally	{
-				if (unused)
+				if (lockTaken)
 					Monitor.Exit(@lock);
 			}
 		}
