@@ -33,9 +33,7 @@ internal class EncodingProfilesDataModelImpl : EncodingProfilesBusinessLogic
         get {
             // Each read builds a new ConversionSettingsImpl, so callers receive a separate
             // disposable object every time and own its disposal.
-            EncodingProfiles.ConversionSettings conversionSettings = new ConversionSettingsImpl(this);
-
-            return conversionSettings;
+            return new ConversionSettingsImpl(this);
         }
     }
 

@@ -22,13 +22,9 @@ namespace CrtImplementationDetails
 		protected ModuleLoadExceptionHandlerException(SerializationInfo info, StreamingContext context)
 			: base(info, context)
 		{
-			String value;
-			Type type = typeof(Exception);
-
-			value = "NestedException";
 			// Reads back the value stored under the same "NestedException" key that GetObjectData
 			// writes; the key names must stay identical.
-			NestedException = (Exception)info.GetValue(value, type);
+			NestedException = (Exception)info.GetValue("NestedException", typeof(Exception));
 		}
 
 		public ModuleLoadExceptionHandlerException(string message, Exception innerException, Exception nestedException)
@@ -82,13 +78,9 @@ namespace CrtImplementationDetails
 			// Always call the base method so the state of the base instance field
 			// has a chance to be saved	in case there is a state corruption.
 			base.GetObjectData(info, context);
-			String keyName;
-			Type typeOfValue = typeof(Exception);
-			Exception value = NestedException;
-			keyName = "NestedException";
 			// The value is stored as type Exception, so a null nested exception is saved and later
 			// restored as null.
-			info.AddValue(keyName, value, typeOfValue);
+			info.AddValue("NestedException", NestedException, typeof(Exception));
 		}
 	}
 }
