@@ -1,4 +1,5 @@
 using System;
+using TormeraComponents;
 
 namespace EncodingProfiles
 {
@@ -23,10 +24,10 @@ namespace EncodingProfiles
 
             IsAudio = isAudio;
             // Any nonzero fReadOnly counts as read-only, not just 1.
-            IsReadOnly = profileData->fReadOnly == 0 ? false : true;
-            // Only gpuKernelKey values 4 and 6 mark a profile as GPU-encodable; any other value,
+            IsReadOnly = profileData->fReadOnly != 0;
+            // Only the Cuda and OpenCL kernel keys mark a profile as GPU-encodable; any other value,
             // including zero, leaves it false.
-            IsGpuEncodingSupported = profileData->gpuKernelKey == 4 || profileData->gpuKernelKey == 6 ? true : false;
+            IsGpuEncodingSupported = profileData->gpuKernelKey == (int)HardwareAccelerationKey.Cuda || profileData->gpuKernelKey == (int)HardwareAccelerationKey.OpenCL;
             // Keeps this object reachable until every native read above has finished.
             GC.KeepAlive(this);
         }
