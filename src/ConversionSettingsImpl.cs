@@ -18,7 +18,7 @@ public class ConversionSettingsImpl : EncodingProfiles.ConversionSettings, IDisp
             return null;
         EncodingProfiles.ProfileImpl profile = new EncodingProfiles.ProfileImpl(profileData, isAudio);
         profile.SetEncodingProfileSettings(new EncodingProfiles.EncodingProfileSettings(profile.Name,
-            new string(NativeMethods.GetProfileName(&profileData->containerFormat)), profileData->audioChannels,
+            new string(NativeMethods.GetText(&profileData->containerFormat)), profileData->audioChannels,
             profileData->bitRate, profileData->sampleRate, profile.IsGpuEncodingSupported,
             profileData->fLossless != 0, profileData->fKeepOriginal != 0, profileData->fAudioVBR != 0));
         return profile;

@@ -38,11 +38,11 @@ internal static unsafe class NativeMethods
     }
 
     /// <summary>Gets the text of one of a profile record's string fields.</summary>
-    /// <param name="profileName">The address of the field.</param>
+    /// <param name="field">The address of the field.</param>
     /// <returns>The UTF-16 text.</returns>
-    public static char* GetProfileName(char** profileName)
+    public static char* GetText(char** field)
     {
-        return *profileName;
+        return *field;
     }
 
     /// <summary>Gets the audio core's current audio or video profile.</summary>

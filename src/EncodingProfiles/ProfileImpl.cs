@@ -13,14 +13,14 @@ namespace EncodingProfiles
         {
             // Each text field is copied into a new managed string, so the profile keeps no
             // reference into the native ProfileData.
-            Name = new string(NativeMethods.GetProfileName(&profileData->profileName));
-            Description = new string(NativeMethods.GetProfileName(&profileData->profileDescription));
-            ExtendedDescription = new string(NativeMethods.GetProfileName(&profileData->profileExtendedDescription));
-            GroupDescription = new string(NativeMethods.GetProfileName(&profileData->ptszGroupDescription));
-            CategoryDescription = new string(NativeMethods.GetProfileName(&profileData->ptszCategoryDescription));
-            CategoryIcon = new string(NativeMethods.GetProfileName(&profileData->pwszCategoryIconName));
-            Icon = new string(NativeMethods.GetProfileName(&profileData->pwszIconName));
-            Summary = new string(NativeMethods.GetProfileName(&profileData->pwszLongSummary));
+            Name = new string(NativeMethods.GetText(&profileData->profileName));
+            Description = new string(NativeMethods.GetText(&profileData->profileDescription));
+            ExtendedDescription = new string(NativeMethods.GetText(&profileData->profileExtendedDescription));
+            GroupDescription = new string(NativeMethods.GetText(&profileData->ptszGroupDescription));
+            CategoryDescription = new string(NativeMethods.GetText(&profileData->ptszCategoryDescription));
+            CategoryIcon = new string(NativeMethods.GetText(&profileData->pwszCategoryIconName));
+            Icon = new string(NativeMethods.GetText(&profileData->pwszIconName));
+            Summary = new string(NativeMethods.GetText(&profileData->pwszLongSummary));
 
             IsAudio = isAudio;
             // Any nonzero fReadOnly counts as read-only, not just 1.
